@@ -803,7 +803,7 @@ namespace ElsaTia
                                             }
                                             finally
                                             {
-                                                if (myShape != null)
+                                                if (myShape != null && Marshal.IsComObject(myShape))
                                                 {
                                                     Marshal.ReleaseComObject(myShape);
                                                 }
@@ -811,7 +811,7 @@ namespace ElsaTia
                                         }
                                         finally
                                         {
-                                            if (myShapes != null)
+                                            if (myShapes != null && Marshal.IsComObject(myShapes))
                                             {
                                                 Marshal.ReleaseComObject(myShapes);
                                             }
@@ -831,7 +831,7 @@ namespace ElsaTia
                                     // COM objects are released innermost first (range, sheet,
                                     // workbook, workbooks, application) so Excel can free its
                                     // references in order.
-                                    if (objDst != null)
+                                    if (objDst != null && Marshal.IsComObject(objDst))
                                     {
                                         Marshal.ReleaseComObject(objDst);
                                     }
@@ -840,7 +840,7 @@ namespace ElsaTia
                             }
                             finally
                             {
-                                if (objSheet != null)
+                                if (objSheet != null && Marshal.IsComObject(objSheet))
                                 {
                                     Marshal.ReleaseComObject(objSheet);
                                 }
@@ -875,7 +875,7 @@ namespace ElsaTia
                                 }
                                 finally
                                 {
-                                    Marshal.ReleaseComObject(objBook);
+                                    if (Marshal.IsComObject(objBook)) Marshal.ReleaseComObject(objBook);
                                 }
                             }
                         }
@@ -883,7 +883,7 @@ namespace ElsaTia
                     }
                     finally
                     {
-                        if (objBooks != null)
+                        if (objBooks != null && Marshal.IsComObject(objBooks))
                         {
                             Marshal.ReleaseComObject(objBooks);
                         }
@@ -901,7 +901,7 @@ namespace ElsaTia
                         }
                         finally
                         {
-                            Marshal.ReleaseComObject(objApp);
+                            if (Marshal.IsComObject(objApp)) Marshal.ReleaseComObject(objApp);
                         }
                     }
                 }

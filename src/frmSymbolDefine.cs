@@ -2773,8 +2773,8 @@ namespace ElsaTia
                                     {
                                         switch (rgPointLayerColumn.Type)
                                         {
-                                            case ColumnType.Int16:
-                                            case ColumnType.Int32:
+                                            case ColumnType.SmallInteger:
+                                            case ColumnType.Integer:
                                             case ColumnType.Single:
                                             case ColumnType.Double:
                                                 if (rgPointLayerColumn.Name == pGetItemName)
@@ -2792,8 +2792,8 @@ namespace ElsaTia
                                     {
                                         switch (rgPointLayerColumn.Type)
                                         {
-                                            case ColumnType.Int16:
-                                            case ColumnType.Int32:
+                                            case ColumnType.SmallInteger:
+                                            case ColumnType.Integer:
                                             case ColumnType.Single:
                                             case ColumnType.Double:
                                             case ColumnType.String:
