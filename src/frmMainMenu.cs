@@ -593,7 +593,7 @@ namespace ElsaTia
                 }
 
                 //データ件数なしの場合はスルー
-                if (dataGridView1.SelectedRows.Count < 1)
+                if (dataGridView1.Rows.Count < 1)
                 {
                     return;
                 }
@@ -1095,6 +1095,9 @@ namespace ElsaTia
 
                 FeatureLayer pFeatureLayer = (FeatureLayer)pMapDisplay.Map.FindByName(cmbSelectLayer3.Text.Trim());
 
+                //マップグラフィックスの削除
+                pGraphicsDelMap();
+
                 //選択位置のグラフィックスの描画
                 pGraphicsAddMap(p, pFeatureLayer);
 
@@ -1163,9 +1166,6 @@ namespace ElsaTia
                     
                     if (pNewFeatureLayer.Connect())
                     {
-                            //マップグラフィックスの削除
-                            pGraphicsDelMap();
-
                             //指定レイヤにズーム
                             pZoomToTargetLayer(1, pNewFeatureLayer);
 
@@ -1208,7 +1208,7 @@ namespace ElsaTia
                 }
 
                 //データ件数なしの場合はスルー
-                if (dataGridView2.SelectedRows.Count < 1)
+                if (dataGridView2.Rows.Count < 1)
                 {
                     return;
                 }

@@ -1,5 +1,7 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using ESRI.ArcGISExplorer.Mapping;
 using Xunit;
 
 namespace ElsaTia.Tests
@@ -33,6 +35,43 @@ namespace ElsaTia.Tests
                     Assert.Equal(0, app.Get<ListBox>("lstLayerName").SelectedIndex);
                     foreach (string box in new[] { "cmbSelectLayer", "cmbSelectLayer2", "cmbSelectLayer3", "cmbSelectLayer4" })
                         Assert.Equal("wards", app.Get<ComboBox>(box).Text);
+                }
+            });
+        }
+   
+        [Fact]
+        public void PickingALayerShowsItsInfoZoomsToItAndDrawsItInRed()
+        {
+            Ui.Run(() =>
+            {
+                using (var app = new App("wards", "stations"))
+                {
+                    app.Get<ListBox>("lstLayerName").SelectedIndex = 1;
+                    Assert.Equal(new[] { "レイヤ名：stations", "データ数：6", "座標系　：JGD_2000_Japan_Zone_9", "表示単位：Meters", "データ名：" + Path.Combine(Ui.Data, "stations.shp") },
+                        app.Get<ListBox>("lstLayerProperty").Items.Cast<string>());
+                    Assert.Equal(6, app.Map.Graphics.Count());
+                    Assert.All(app.Map.Graphics, graphic => Assert.Same(Symbol.Marker.Flag.Red, graphic.Symbol));
+                    SearchTests.AssertCentre(app, -10000, -34400);
+                }
+            });
+        }
+
+        [Fact]
+        public void EachClearButtonRemovesEveryGraphic()
+        {
+            Ui.Run(() =>
+            {
+                // With one layer, every tab switch selects it again, which draws it.
+                using (var app = new App("wards"))
+                {
+                    string[] buttons = { "btnClearSelection", "btnClearSelection2", "btnClearSelection3", "btnClearSelection4" };
+                    for (int tab = 0; tab < buttons.Length; tab++)
+                    {
+                        app.Get<TabControl>("tabControl1").SelectedIndex = tab;
+                        Assert.Equal(6, app.Map.Graphics.Count());
+                        app.Get<Button>(buttons[tab]).PerformClick();
+                        Assert.Empty(app.Map.Graphics);
+                    }
                 }
             });
         }

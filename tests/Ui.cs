@@ -123,10 +123,17 @@ namespace ElsaTia.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        // Picks the item with that text, or none for "".
+        public static void Choose(ComboBox box, string text)
+        {
+            box.SelectedIndex = box.FindStringExact(text);
+        }
+
         public static void Click(Control control, System.Drawing.PointF at, int clicks = 1)
         {
-            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, clicks, (int)at.X, (int)at.Y, 0) });
+            var e = new MouseEventArgs(MouseButtons.Left, clicks, (int)at.X, (int)at.Y, 0);
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
     }
 

@@ -8,7 +8,7 @@ using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net;
+using System.Security;
 using System.Text;
 using Microsoft.Office.Core;
 
@@ -68,7 +68,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 html.Append("<tr>");
                 for (int column = 1; column <= columnCount; column++)
-                    html.Append("<td>").Append(WebUtility.HtmlEncode(Convert.ToString(sheet.Cells[row, column].Value2, CultureInfo.InvariantCulture))).Append("</td>");
+                    html.Append("<td>").Append(SecurityElement.Escape(Convert.ToString(sheet.Cells[row, column].Value2, CultureInfo.InvariantCulture))).Append("</td>");
                 html.Append("</tr>\n");
             }
             html.Append("</table>\n");
