@@ -76,6 +76,7 @@ namespace ElsaTia.Tests
             var texts = new List<string>();
             var seen = new HashSet<Form>();
             int next = 0;
+            Exception failure = null;
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (sender, e) =>
@@ -87,12 +88,25 @@ namespace ElsaTia.Tests
                         FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         texts.Add(message != null ? (string)message.GetValue(form) : form.Text);
                         Action<Form> answer = next < answers.Length ? answers[next++] : (Action<Form>)(f => f.Close());
-                        form.BeginInvoke((Action)(() => answer(form)));
+                        form.BeginInvoke((Action)(() =>
+                        {
+                            try
+                            {
+                                answer(form);
+                            }
+                            catch (Exception e2)
+                            {
+                                failure = failure ?? e2;
+                                form.Close();
+                            }
+                        }));
                     }
                 };
                 timer.Start();
                 action();
             }
+            if (failure != null)
+                ExceptionDispatchInfo.Capture(failure).Throw();
             return texts;
         }
 
@@ -129,11 +143,17 @@ namespace ElsaTia.Tests
             box.SelectedIndex = box.FindStringExact(text);
         }
 
+        // Raises a control's event as its own handler method would (OnClick, OnMouseDown...).
+        public static void Raise(Control control, string handler, EventArgs e)
+        {
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
         public static void Click(Control control, System.Drawing.PointF at, int clicks = 1)
         {
             var e = new MouseEventArgs(MouseButtons.Left, clicks, (int)at.X, (int)at.Y, 0);
             foreach (string handler in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-                typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+                Raise(control, handler, e);
         }
     }
 

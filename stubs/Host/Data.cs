@@ -2,8 +2,8 @@
 // NetTopologySuite.IO.Esri.Shapefile. Attribute values sit in a System.Data.DataTable, so where
 // clauses run through DataTable.Select; spatial searches use NetTopologySuite.
 using System;
-using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Data;
 using System.Globalization;
 using System.Linq;
@@ -56,33 +56,13 @@ namespace ESRI.ArcGISExplorer.Data
         public ColumnType Type { get; }
     }
 
-    public class ColumnCollection : IEnumerable<Column>
+    public class ColumnCollection : ReadOnlyCollection<Column>
     {
-        private readonly List<Column> columns = new List<Column>();
-
-        internal void Add(Column column)
-        {
-            columns.Add(column);
-        }
-
-        public int Count
-        {
-            get { return columns.Count; }
-        }
+        internal ColumnCollection(IList<Column> columns) : base(columns) { }
 
         public string ObjectIDColumnName
         {
             get { return "FID"; }
-        }
-
-        public IEnumerator<Column> GetEnumerator()
-        {
-            return columns.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 
@@ -110,39 +90,20 @@ namespace ESRI.ArcGISExplorer.Data
         }
     }
 
-    public class RowCollection : IEnumerable<Row>
+    public class RowCollection : ReadOnlyCollection<Row>
     {
-        private readonly List<Row> rows;
-
-        internal RowCollection(IEnumerable<Row> rows)
-        {
-            this.rows = rows.ToList();
-        }
-
-        public int Count
-        {
-            get { return rows.Count; }
-        }
-
-        public IEnumerator<Row> GetEnumerator()
-        {
-            return rows.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
-        }
+        internal RowCollection(IEnumerable<Row> rows) : base(rows.ToList()) { }
     }
 
     public class Table
     {
         private DataTable data = new DataTable();
+        private readonly List<Column> columns = new List<Column>();
 
         // Reads the shapefile; a query definition keeps only the rows it selects, with their FIDs.
         internal Table(string path, string queryDefinition)
         {
-            Columns = new ColumnCollection();
+            Columns = new ColumnCollection(columns);
             AddColumn("FID", ColumnType.Integer, typeof(int));
             AddColumn("Shape", ColumnType.Geometry, typeof(object));
             using (var reader = Shapefile.OpenRead(path))
@@ -181,7 +142,7 @@ namespace ESRI.ArcGISExplorer.Data
 
         private void AddColumn(string name, ColumnType type, Type dataType)
         {
-            Columns.Add(new Column(name, type));
+            columns.Add(new Column(name, type));
             data.Columns.Add(name, dataType);
         }
 

@@ -37,7 +37,7 @@ namespace ESRI.ArcGISExplorer.Mapping
 
         public Map Map { get; } = new Map();
 
-        public GraphicCollection Graphics { get; } = new GraphicCollection();
+        public ItemCollection<Graphic> Graphics { get; } = new ItemCollection<Graphic>();
 
         public void ZoomTo(GeometryBase geometry)
         {

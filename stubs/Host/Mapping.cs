@@ -1,8 +1,7 @@
 // Stand-in for the GIS program's SDK (ESRI.ArcGISExplorer.Mapping and .Drawing): map items,
 // shapefile feature layers, image overlays, graphics and the built-in symbols the add-in names.
 using System;
-using System.Collections;
-using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -19,39 +18,26 @@ namespace ESRI.ArcGISExplorer.Mapping
         public string Name { get; set; }
     }
 
-    public class MapItemCollection : IEnumerable<MapItem>
+    // A list that tells the map display when it changes, so that the display redraws.
+    public class ItemCollection<T> : Collection<T>
     {
-        private readonly List<MapItem> items = new List<MapItem>();
-
         internal event Action Changed = delegate { };
 
-        public void Add(MapItem item)
+        protected override void InsertItem(int index, T item)
         {
-            items.Add(item);
+            base.InsertItem(index, item);
             Changed();
         }
 
-        public void Insert(int index, MapItem item)
+        protected override void RemoveItem(int index)
         {
-            items.Insert(index, item);
+            base.RemoveItem(index);
             Changed();
         }
+    }
 
-        public void Remove(MapItem item)
-        {
-            items.Remove(item);
-            Changed();
-        }
-
-        public IEnumerator<MapItem> GetEnumerator()
-        {
-            return items.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
-        }
+    public class MapItemCollection : ItemCollection<MapItem>
+    {
     }
 
     public class Map
@@ -141,35 +127,6 @@ namespace ESRI.ArcGISExplorer.Mapping
         internal Symbol Symbol { get; }
 
         public object Tag { get; set; }
-    }
-
-    public class GraphicCollection : IEnumerable<Graphic>
-    {
-        private readonly List<Graphic> graphics = new List<Graphic>();
-
-        internal event Action Changed = delegate { };
-
-        public void Add(Graphic graphic)
-        {
-            graphics.Add(graphic);
-            Changed();
-        }
-
-        public void Remove(Graphic graphic)
-        {
-            graphics.Remove(graphic);
-            Changed();
-        }
-
-        public IEnumerator<Graphic> GetEnumerator()
-        {
-            return graphics.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
-        }
     }
 
     public class Symbol
