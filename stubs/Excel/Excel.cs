@@ -62,8 +62,9 @@ namespace Microsoft.Office.Interop.Excel
         {
             var sheet = (Worksheet)ActiveSheet;
             var html = new StringBuilder("<html><head><meta charset=\"utf-8\"></head><body>\n<table border=\"1\">\n");
-            int rowCount = sheet.Cells.SetCells.Select(cell => cell.Row).DefaultIfEmpty(0).Max();
-            int columnCount = sheet.Cells.SetCells.Select(cell => cell.Column).DefaultIfEmpty(0).Max();
+            List<Range> set = sheet.CellsByPosition.Values.Where(cell => cell.Value2 != null).ToList();
+            int rowCount = set.Select(cell => cell.Row).DefaultIfEmpty(0).Max();
+            int columnCount = set.Select(cell => cell.Column).DefaultIfEmpty(0).Max();
             for (int row = 1; row <= rowCount; row++)
             {
                 html.Append("<tr>");
@@ -120,11 +121,6 @@ namespace Microsoft.Office.Interop.Excel
                     sheet.CellsByPosition[position] = cell = new Range(sheet, position.Item1, position.Item2);
                 return cell;
             }
-        }
-
-        internal IEnumerable<Range> SetCells
-        {
-            get { return sheet.CellsByPosition.Values.Where(cell => cell.Value2 != null); }
         }
 
         public object Value2 { get; set; }
