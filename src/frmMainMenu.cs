@@ -142,21 +142,20 @@ namespace ElsaTia
                 if (tabControl1.SelectedIndex == 0)
                 //「レイヤ情報」タブ選択時
                 {
-                    pLayerListUp();
-
                     lstLayerProperty.Items.Clear();
+
+                    pLayerListUp();
                 }
 
                 if (tabControl1.SelectedIndex == 1)
                 //「属性検索」タブ選択時
                 {
-                   
-                    pLayerListUp();
-
                     //選択レイヤの各種情報初期化
                     cmbSelectItem.Items.Clear();
                     // Clears any earlier results when the attribute search tab is selected.
                     dataGridView1.Columns.Clear();
+
+                    pLayerListUp();
 
                     //検索タイプ作成
                     cmbSelectQueryType.Items.Clear();
@@ -190,6 +189,8 @@ namespace ElsaTia
                 if (tabControl1.SelectedIndex == 4)
                 //「シンボル」タブ選択時
                 {
+                    cmbSelectItem2.Items.Clear();
+
                     pLayerListUp();
 
                     //選択レイヤの各種情報初期化
@@ -199,8 +200,6 @@ namespace ElsaTia
                     // Setting the index fires cmbClassType_SelectedIndexChanged. That handler does
                     // nothing until a polygon layer is selected.
                     cmbClassType.SelectedIndex = 0;
-
-                    cmbSelectItem2.Items.Clear();
                 }
             }
             catch (Exception ex)

@@ -35,6 +35,15 @@ namespace ElsaTia.Tests
                     Assert.Equal(0, app.Get<ListBox>("lstLayerName").SelectedIndex);
                     foreach (string box in new[] { "cmbSelectLayer", "cmbSelectLayer2", "cmbSelectLayer3", "cmbSelectLayer4" })
                         Assert.Equal("wards", app.Get<ComboBox>(box).Text);
+
+                    // A tab switch that selects the one layer keeps what its selection filled in.
+                    TabControl tabs = app.Get<TabControl>("tabControl1");
+                    tabs.SelectedIndex = 1;
+                    Assert.Equal(new[] { "FID", "NAME", "POP", "AREA" }, Items(app.Get<ComboBox>("cmbSelectItem")));
+                    tabs.SelectedIndex = 4;
+                    Assert.Equal(new[] { "FID", "NAME", "POP", "AREA" }, Items(app.Get<ComboBox>("cmbSelectItem2")));
+                    tabs.SelectedIndex = 0;
+                    Assert.Equal(5, app.Get<ListBox>("lstLayerProperty").Items.Count);
                 }
             });
         }
