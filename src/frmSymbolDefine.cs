@@ -1911,15 +1911,17 @@ namespace ElsaTia
         }
 
         /// <summary>
-        /// OK applies the settings and then closes. The close still happens when pUpdateColor
-        /// returns early after a check message.
+        /// OK applies the settings and then closes. A row refused by the check keeps the form open.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
             try
             {
                 // 画面の表示を更新する。
-                pUpdateColor();
+                if (pUpdateColor() == 0)
+                {
+                    return;
+                }
 
                 // シンボル定義画面を閉じる。
                 this.Close();
@@ -2092,9 +2094,10 @@ namespace ElsaTia
         /// <summary>
         /// Full apply: clear graphics, re-read the parameters, validate the check boxes, draw one
         /// graphic per matching feature, then rebuild the legend overlay. Graphics are cleared
-        /// before validation, so an early return leaves the map with no graphics.
+        /// before validation, so an early return leaves the map with no graphics. Returns 0 when
+        /// a check refused a row, otherwise 1.
         /// </summary>
-        private void pUpdateColor()
+        private int pUpdateColor()
         {
             try
             {
@@ -2127,52 +2130,50 @@ namespace ElsaTia
                  
 
                 // チェックボックスのチェックを行う。
-                if (chkOther.Checked)
-                {
-                    // The result is not tested, so a catch-all row with neither box checked shows
-                    // the message but does not stop the update.
-                    pCheck_CheckBox(chkSolidOther, chkOutlineOther);
-                }
                 // Rows are checked in order, and the first failing row stops the apply.
+                if (chkOther.Checked && pCheck_CheckBox(chkSolidOther, chkOutlineOther) == 0)
+                {
+                    return 0;
+                }
                 if (pCheck_CheckBox(chkSolid1, chkOutline1) == 0)
                 {
-                    return;
+                    return 0;
                 }
                 if (pCheck_CheckBox(chkSolid2, chkOutline2) == 0)
                 {
-                    return;
+                    return 0;
                 }
                 if (pCheck_CheckBox(chkSolid3, chkOutline3) == 0)
                 {
-                    return;
+                    return 0;
                 }
                 if (pCheck_CheckBox(chkSolid4, chkOutline4) == 0)
                 {
-                    return;
+                    return 0;
                 }
                 if (pCheck_CheckBox(chkSolid5, chkOutline5) == 0)
                 {
-                    return;
+                    return 0;
                 }
                 if (pCheck_CheckBox(chkSolid6, chkOutline6) == 0)
                 {
-                    return;
+                    return 0;
                 }
                 if (pCheck_CheckBox(chkSolid7, chkOutline7) == 0)
                 {
-                    return;
+                    return 0;
                 }
                 if (pCheck_CheckBox(chkSolid8, chkOutline8) == 0)
                 {
-                    return;
+                    return 0;
                 }
                 if (pCheck_CheckBox(chkSolid9, chkOutline9) == 0)
                 {
-                    return;
+                    return 0;
                 }
                 if (pCheck_CheckBox(chkSolid10, chkOutline10) == 0)
                 {
-                    return;
+                    return 0;
                 }
 
                 Symbol symbol = null;
@@ -2195,9 +2196,8 @@ namespace ElsaTia
                 {
                     Geometry objGeometry;
                     objGeometry = objRow.Geometry;
-                    // The attribute value is compared as the text from ToString. A null field
-                    // value throws here and stops the whole loop.
-                    string pLayerValue = objRow.Values[pParamItemName].ToString();
+                    // The attribute value is compared as its text; a null field value reads as "".
+                    string pLayerValue = Convert.ToString(objRow.Values[pParamItemName]);
 
                     // Reset for each feature. It stays 0 only when no class matched, which is the
                     // condition for using the catch-all class.
@@ -2599,6 +2599,8 @@ namespace ElsaTia
                 // to give a zero width or height throws here.
                 Bitmap resized_bmp = new Bitmap(current_screen_bmp, widthNum, heightNum);
                 resized_bmp.Save(pPrintPath, ImageFormat.Bmp);
+                resized_bmp.Dispose();
+                current_screen_bmp.Dispose();
 
                 // Created before the old overlay is removed, but FindByName below runs before the
                 // new overlay is added to the map, so it finds the old one.
@@ -2625,7 +2627,7 @@ namespace ElsaTia
                 MessageBox.Show("pUpdateColor" + "でエラーが発生しました。" + "\r\n" +
                     ex.Message, constMessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-
+            return 1;
         }
 
 
@@ -2667,6 +2669,7 @@ namespace ElsaTia
         /// </summary>
         private void btnReadSymbolInfo_Click(object sender, EventArgs e)
         {
+            System.IO.StreamReader pStreamReader = null;
             try
             {
                 //呼出
@@ -2709,7 +2712,7 @@ namespace ElsaTia
                     int pTranParam;
 
                     //定義ファイルの読み込みを行う。
-                    System.IO.StreamReader pStreamReader = new System.IO.StreamReader(pOpenFileDialog.FileName, Encoding.UTF8);
+                    pStreamReader = new System.IO.StreamReader(pOpenFileDialog.FileName, Encoding.UTF8);
                     mLine = pStreamReader.ReadLine();
                     while (mLine != null)
                     {
@@ -2829,7 +2832,7 @@ namespace ElsaTia
 
 
                             // When the file targets a different layer, item or class type, the
-                            // user must confirm. Answering No returns without closing the reader.
+                            // user must confirm. Answering No returns, and the reader is closed below.
                             if (pParamLayerName != pGetLayerName || pParamItemName != pGetItemName || pParamClassType != pGetClassType)
                             {
                                 if (MessageBox.Show("設定した定義情報と読み込んだ定義情報が異なりますが、設定を反映しますか。", constMessageTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
@@ -3411,6 +3414,14 @@ namespace ElsaTia
             {
                 MessageBox.Show("btnReadSymbolInfo_Click" + "でエラーが発生しました。" + "\r\n" +
                     ex.Message, constMessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                // Closes the file also when a check returns early or an error ends the read.
+                if (pStreamReader != null)
+                {
+                    pStreamReader.Close();
+                }
             }
         }
 

@@ -223,6 +223,8 @@ namespace ElsaTia.Tests
                         In<CheckBox>(window, "chkOutlineOther").Checked = true;
                         Press(window, "btnUpdate");
                         Assert.Empty(app.Map.Graphics);
+                        Press(window, "btnOk");
+                        Assert.True(window.Visible);
 
                         In<CheckBox>(window, "chkSolid2").Checked = true;
                         Press(window, "btnUpdate");
@@ -230,8 +232,8 @@ namespace ElsaTia.Tests
 
                         In<CheckBox>(window, "chkOther").Checked = false;
                         Press(window, "btnOk");
-                    }, Ui.Ok);
-                    Assert.Equal(new[] { "シンボル定義", "塗潰または、枠線にチェックを行ってください。" }, texts);
+                    }, Ui.Ok, Ui.Ok);
+                    Assert.Equal(new[] { "シンボル定義", "塗潰または、枠線にチェックを行ってください。", "塗潰または、枠線にチェックを行ってください。" }, texts);
                     Assert.Equal(new Dictionary<string, Symbol>
                     {
                         { "千代田区", Symbol.Fill.Solid.Red },
@@ -346,6 +348,7 @@ namespace ElsaTia.Tests
                     OpenWindow(app, "個別値分類", "NAME", window =>
                     {
                         Row(window, 1, "港区", Color.Blue, true, false);
+                        In<CheckBox>(window, "chkOutlineOther").Checked = true;
                         Press(window, "btnOk");
                     });
                     Assert.NotEmpty(app.Map.Graphics);
