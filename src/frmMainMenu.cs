@@ -1715,10 +1715,10 @@ namespace ElsaTia
                 if (strParam != frmSymbolDefine.gp_ParamInfo)
                 {
                     // Only the first three parts are applied back. The size part is not read back.
-                    string[] dAryEpsgUnitInfo = frmSymbolDefine.gp_ParamInfo.Split(char.Parse(","));
-                    cmbSelectLayer4.Text = dAryEpsgUnitInfo[0];
-                    cmbClassType.Text = dAryEpsgUnitInfo[1];
-                    cmbSelectItem2.Text = dAryEpsgUnitInfo[2];
+                    string[] strParamInfoArray = frmSymbolDefine.gp_ParamInfo.Split(char.Parse(","));
+                    cmbSelectLayer4.Text = strParamInfoArray[0];
+                    cmbClassType.Text = strParamInfoArray[1];
+                    cmbSelectItem2.Text = strParamInfoArray[2];
                 }
 
             }

@@ -58,24 +58,24 @@ namespace ElsaTia
         {
             try
             {
-                string strPolyCalcMode = string.Empty;
+                string strPolyFillMode = string.Empty;
 
                 // Only one button per group can be checked. The mode buttons sit directly in
                 // groupBox1, while the colour buttons sit in the nested groupBox2, so the two
                 // groups stay independent.
                 if (this.rdoOutline.Checked == true)
                 {
-                    strPolyCalcMode = "Outline";
+                    strPolyFillMode = "Outline";
                 }
 
                 if (this.rdoSolid.Checked == true)
                 {
-                    strPolyCalcMode = "Solid";
+                    strPolyFillMode = "Solid";
                 }
 
                 if (this.rdoSolidOutline.Checked == true)
                 {
-                    strPolyCalcMode = "SolidOutline";
+                    strPolyFillMode = "SolidOutline";
                 }
 
                 string strPolyColor = string.Empty;
@@ -112,7 +112,7 @@ namespace ElsaTia
 
                 // An empty string means no button in the group was checked. Returning here keeps
                 // the dialog open and leaves pParamInfo unchanged.
-                if (strPolyCalcMode == string.Empty)
+                if (strPolyFillMode == string.Empty)
                 {
                     MessageBox.Show("塗り潰し方法が選択されていません。", constMessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
@@ -127,7 +127,7 @@ namespace ElsaTia
                 // This writes the same "Mode,Color" format that frmSelectColor_Load splits. The
                 // words written here must match the strings compared there, or a saved choice will
                 // not be restored.
-                pParamInfo = strPolyCalcMode + "," + strPolyColor;
+                pParamInfo = strPolyFillMode + "," + strPolyColor;
 
                 this.Close();
             }

@@ -2697,7 +2697,7 @@ namespace ElsaTia
                     pParamItemName = pParamInfoArray[2];
                     // Field 3 of the incoming parameters, the scale, is kept so it can be written
                     // back unchanged into pParamInfo below.
-                    string pParameterLayerName = pParamInfoArray[3];
+                    string pParamResize = pParamInfoArray[3];
 
                     //取得後変数
                     string pGetLayerName = string.Empty;
@@ -2764,23 +2764,23 @@ namespace ElsaTia
                             pGetItemName = pStringArray[2];
                             FeatureLayer pFeatureLayerByName = (FeatureLayer)pActiveMapDisplay.Map.FindByName(pGetLayerName);
                             Table pTable = pFeatureLayerByName.Table;
-                            ColumnCollection rgPointLayerColumnCollection = pTable.Columns;
-                            foreach (ESRI.ArcGISExplorer.Data.Column rgPointLayerColumn in rgPointLayerColumnCollection)
+                            ColumnCollection pColumnCollection = pTable.Columns;
+                            foreach (ESRI.ArcGISExplorer.Data.Column pColumn in pColumnCollection)
                             {
-                                if (rgPointLayerColumn.Type != ColumnType.Geometry)
+                                if (pColumn.Type != ColumnType.Geometry)
                                 {
                                     // "数値分類" accepts only numeric columns. Any other class type
                                     // also accepts string columns, because those classes are
                                     // matched as text.
                                     if (pGetClassType == "数値分類")
                                     {
-                                        switch (rgPointLayerColumn.Type)
+                                        switch (pColumn.Type)
                                         {
                                             case ColumnType.SmallInteger:
                                             case ColumnType.Integer:
                                             case ColumnType.Single:
                                             case ColumnType.Double:
-                                                if (rgPointLayerColumn.Name == pGetItemName)
+                                                if (pColumn.Name == pGetItemName)
                                                 {
                                                     pCheckLayer = pCheckLayer + 1;
                                                 }
@@ -2793,14 +2793,14 @@ namespace ElsaTia
                                     }
                                     else
                                     {
-                                        switch (rgPointLayerColumn.Type)
+                                        switch (pColumn.Type)
                                         {
                                             case ColumnType.SmallInteger:
                                             case ColumnType.Integer:
                                             case ColumnType.Single:
                                             case ColumnType.Double:
                                             case ColumnType.String:
-                                                if (rgPointLayerColumn.Name == pGetItemName)
+                                                if (pColumn.Name == pGetItemName)
                                                 {
                                                     pCheckLayer = pCheckLayer + 1;
                                                 }
@@ -2854,7 +2854,7 @@ namespace ElsaTia
 
                             // pParamInfo is rewritten so that later applies and saves use the
                             // layer and item from the file. The original scale is kept in field 3.
-                            pParamInfo = pGetLayerName + "," + pGetClassType + "," + pGetItemName + "," + pParameterLayerName;
+                            pParamInfo = pGetLayerName + "," + pGetClassType + "," + pGetItemName + "," + pParamResize;
                             // Clearing resets the catch-all row and all class rows, so it has to
                             // run here on the header line, before lines 1 to 11 fill them in.
                             pFormClear();
