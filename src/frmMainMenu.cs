@@ -74,7 +74,6 @@ namespace ElsaTia
                 cmbSelectLayer4.Items.Clear();
 
                 int intCnt = 0;
-                string strLyrName = string.Empty;
                 MapDisplay pMapDisplay = Application.ActiveMapDisplay;
                 MapItemCollection pMapItemCollection = pMapDisplay.Map.ChildItems;
 
@@ -283,7 +282,6 @@ namespace ElsaTia
                     return;
                 }
 
-                int intCnt = 0;
                 string strSelectLayerName = cmbSelectLayer.Text.Trim();
 
                 MapDisplay pMapDisplay = Application.ActiveMapDisplay;
@@ -299,7 +297,6 @@ namespace ElsaTia
                         pColumn.Type == ColumnType.Integer || pColumn.Type == ColumnType.Single || pColumn.Type == ColumnType.SmallInteger))
                     {
                         cmbSelectItem.Items.Add(pColumn.Name);
-                        intCnt += 1;
                     }
                 }
             }
@@ -407,7 +404,7 @@ namespace ElsaTia
                 // Only text that parses here is inserted unquoted into numeric comparisons.
                 bool blnNumericValue = double.TryParse(txtQueryString.Text.Trim(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out dblQueryValue);
 
-                switch (cmbSelectQueryType.Text.Trim().ToString())
+                switch (cmbSelectQueryType.Text.Trim())
                  {
                      case "=":
                          if (intTypeFlag == 0)
@@ -670,7 +667,7 @@ namespace ElsaTia
                         try
                         {
 
-                            objBook = (Excel.Workbook)(objBooks.Add(string.Empty));
+                            objBook = objBooks.Add(string.Empty);
 
                             Excel.Worksheet objSheet = null;
 
@@ -1278,7 +1275,6 @@ namespace ElsaTia
                         Graphic pGraphic = new Graphic(pGeometry, pSymbol);
                         FeatureLayerAndObjectId flid = new FeatureLayerAndObjectId();
                         flid.FeatureLayer = pFeatureLayer;
-                        int objectid = pResult.ObjectID;
                         flid.ObjectId = pResult.ObjectID;
 
                         // The tag ties each graphic back to its source layer and object ID.
@@ -1715,7 +1711,7 @@ namespace ElsaTia
                 if (strParam != frmSymbolDefine.gp_ParamInfo)
                 {
                     // Only the first three parts are applied back. The size part is not read back.
-                    string[] strParamInfoArray = frmSymbolDefine.gp_ParamInfo.Split(char.Parse(","));
+                    string[] strParamInfoArray = frmSymbolDefine.gp_ParamInfo.Split(',');
                     cmbSelectLayer4.Text = strParamInfoArray[0];
                     cmbClassType.Text = strParamInfoArray[1];
                     cmbSelectItem2.Text = strParamInfoArray[2];

@@ -1343,8 +1343,6 @@ namespace ElsaTia
                 // Activeレイヤから、テーブルとジメトリタイプを取得する。
                 Table objActiveMapTable;
                 objActiveMapTable = objActiveFeaturelayer.Table;
-                
-                var objColumns = objActiveMapTable.Columns;
 
                 pParamGeometryType = string.Empty;
                 switch (objActiveMapTable.GeometryType)
